@@ -26,6 +26,7 @@ public class Tests : ITsmConfiguration {
         string file = System.IO.Path.GetTempFileName();
         System.IO.File.WriteAllText(file, "<SymbolTable><SymbolGroup Name='g'><Symbol Name='x' /></SymbolGroup></SymbolTable>");
         Assert.Throws<SymbolTableImportFailedException>(() => new SymbolTable().Import(file));
+        System.IO.File.Delete(file);
     }
 
     [Fact]
